@@ -134,7 +134,7 @@ namespace Microformats.Controls
               writer.RenderBeginTag(dt.HtmlTag == Enums.HtmlTag.Div ? "abbr" : dt.HtmlTag.ToString().ToLower());
               // Without a Format, the month/day/year pattern is used, so 5 March 2008 shows as
               // "3/5/2008". Format is a composite string, e.g. "{0:d}".
-              writer.Write(!string.IsNullOrEmpty(dt.Format) ? string.Format(dt.Format, dt.DateTime) : dt.DateTime.ToString("M/d/yyyy"));
+              writer.Write(!string.IsNullOrEmpty(dt.Format) ? string.Format(dt.Format, dt.DateTime) : dt.DateTime.ToString("M/d/yyyy", System.Globalization.CultureInfo.InvariantCulture));
               writer.RenderEndTag();
           }
       }
