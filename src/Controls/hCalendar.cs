@@ -53,9 +53,7 @@ namespace Microformats.Controls
       {
           Summary summary;
           Description description;
-          Location location;
           Url url;
-          CalendarGeo calendarGeo;
 
           // Each property is written in the order it appears in the collection, so markup order
           // follows the declared order.
@@ -81,9 +79,8 @@ namespace Microformats.Controls
               }
               else if (item is Location)
               {
-                  location = item as Location;
                   // Location and CalendarGeo write their own markup through the shared writer.
-                  location.Render(ref writer);
+                  ((Location)item).Render(ref writer);
               }
               else if (item is DateCollection)
               {
@@ -103,8 +100,7 @@ namespace Microformats.Controls
               }
               else if (item is CalendarGeo)
               {
-                  calendarGeo = item as CalendarGeo;
-                  calendarGeo.Render(ref writer);                  
+                  ((CalendarGeo)item).Render(ref writer);
               }
 		   }
            // Base rendering runs after the properties, so any child controls come after the event

@@ -69,40 +69,25 @@ namespace Microformats.Controls {
     /// no branch matches produces no output.
     /// </summary>
     protected override void RenderContents(HtmlTextWriter writer) {
-        NameCollection names;
-        TeleCommunicationCollection teles;
-        CompanyCollection companies;
-        CardGeo geo;
-        MessagingCollection msg;
-        CardAddresses addresses;
-
         foreach (CardProperty property in Properties) {
             if (property is NameCollection) {
-                names = property as NameCollection;
-                RenderName(ref writer, names);
+                RenderName(ref writer, (NameCollection)property);
             }
             else if (property is TeleCommunicationCollection) {
-                teles = property as TeleCommunicationCollection;
-                RenderTeleCommunication(ref writer, teles);
+                RenderTeleCommunication(ref writer, (TeleCommunicationCollection)property);
             }
             else if (property is CompanyCollection) {
-                companies = property as CompanyCollection;
-                RenderCompany(ref writer, companies);
+                RenderCompany(ref writer, (CompanyCollection)property);
             }
             else if (property is CardGeo) {
-                geo = property as CardGeo;
-                geo.Render(ref writer);
+                ((CardGeo)property).Render(ref writer);
 
             }
             else if (property is MessagingCollection) {
-                msg = property as MessagingCollection;
-                msg.Render(ref writer);
+                ((MessagingCollection)property).Render(ref writer);
             }
-            else if (property is CardProperty) {
-                addresses = property as CardAddresses;
-                if (addresses is CardAddresses) {
-                    RenderAddress(ref writer, addresses as CardAddresses);
-                }
+            else if (property is CardAddresses) {
+                RenderAddress(ref writer, (CardAddresses)property);
 
             }
         }
