@@ -373,14 +373,14 @@ namespace Microformats.Controls {
         }
         else if(item is Email) {
 
-          Email tel = item as Email;
+          Email email = item as Email;
           // Don't write a type span if they don't really want one.
-          if (tel.Type != EmailType.None)
+          if (email.Type != EmailType.None)
           {
             writer.AddAttribute(HtmlTextWriterAttribute.Class, "type");
             writer.RenderBeginTag(HtmlTextWriterTag.Span);
             // Any other non-None type leaves the type span empty.
-            switch (tel.Type)
+            switch (email.Type)
             {
               case EmailType.Internet:
                 writer.Write("internet");
@@ -407,7 +407,6 @@ namespace Microformats.Controls {
         }
         else if (item is Mailer)
         {
-          Mailer tel = item as Mailer;
           // Mailer writes only the raw value, with no type or value span.
           writer.Write(item.Value);
 
