@@ -37,7 +37,7 @@ namespace Microformats.Controls
        [Description("Specifies the name.")]
        public bool List
        {
-           // The shown code only stores this flag; any use of it happens during rendering.
+           // Only stored; rendering does not read this flag.
            get { return this._list; }
            set { this._list = value; }
        }
